@@ -681,6 +681,10 @@ namespace BRITEZA.IndexCenterCore.Common
 	public enum PaintingElementType : int
 	{
         /// <summary>
+        /// 默认输出线
+        /// </summary>
+        DEFAULTLINE,
+        /// <summary>
         /// 图片背景
         /// </summary>
 		BKBMP,		
@@ -708,6 +712,10 @@ namespace BRITEZA.IndexCenterCore.Common
         /// 画字符串
         /// </summary>
         TEXT,		
+        /// <summary>
+        /// 扩展字符串
+        /// </summary>
+        TEXTEX,
         /// <summary>
         /// 填充
         /// </summary>

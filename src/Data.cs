@@ -29,25 +29,6 @@ namespace BRITEZA.IndexCenterCore.Common {
 
     }
 
-    public enum VarType {
-
-        Para,
-
-        Var,
-
-        Output
-    }
-
-    public enum Value_Type {
-        SingleNum,
-        SingleString,
-        Sequence,
-        ArrayString,
-        ArrayNum,
-        Color,
-        None
-    }
-
     public enum StockBonusType {
         Previous,
         Post,
@@ -55,24 +36,6 @@ namespace BRITEZA.IndexCenterCore.Common {
         None
     }
 
-
-    public enum PaintingElementType {
-        DEFAULTLINE,
-        BKBMP,
-        GBK,
-        ICON,
-        LINE,
-        NUMBER,
-        SL,
-        TEXT,
-        TEXTEX,
-        FILLRGN,
-        KLINE,
-        PARTLINE,
-        POLYLINE,
-        STICKLINE,
-        VERTLINE
-    }
 
     public enum LineStyle {
         DEFAULTLINE,

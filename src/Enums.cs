@@ -70,7 +70,11 @@ namespace BRITEZA.IndexCenterCore.Common
         /// <summary>
         /// 数值序列
         /// </summary>
-        ArrayNum
+        ArrayNum,
+        /// <summary>
+        /// 颜色
+        /// </summary>
+        Color
     }
 #endif
     /// <summary>

@@ -34,7 +34,7 @@ namespace BRITEZA.IndexCenterCore.Common
             offset = 0;
             style = LineStyle.DEFAULTLINE;
             // Set after base() runs, so this instance always starts as an output variable.
-            this.VarType = VarType.Output;
+            this.VarType = VarType.Out;
 
 
         }
