@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using BRITEZA.IndexCenterCore.Common;
@@ -40,6 +41,67 @@ namespace BRITEZA.IndexCenterCore.Common.Tests
             record.Symbol = symbol;
             record.InstrumentType = type;
             return record;
+        }
+
+        [Fact]
+        public void LoadDataFromDbyReturnsRecordsAndTimeStamp()
+        {
+            string file = WriteDby("stockdata/load.db", 20261211, Record("600000", "PUFA", InstrumentType.CNAEquity), Record("510050", "50ETF", InstrumentType.CNFund));
+            int timeStamp;
+
+            DBY.Entity.StockInfo[] records = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(file, out timeStamp);
+
+            Assert.Equal(20261211, timeStamp);
+            Assert.Equal(2, records.Length);
+            Assert.Equal("50ETF", records[1].Symbol);
+            Assert.Equal(InstrumentType.CNFund, records[1].InstrumentType);
+
+            File.Delete(file);
+            Assert.Null(ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(file, out timeStamp));
+            Assert.Equal(0, timeStamp);
+        }
+
+        [Fact]
+        public void GetStockInfoListsBothMarkets()
+        {
+            WriteDby("stockdata/shse/stockinfo.db", 20261211, Record("600000", "PUFA", InstrumentType.CNAEquity), Record("000300", "HS300", InstrumentType.CNIndex));
+            string szse = WriteDby("stockdata/szse/stockinfo.db", 20261211, Record("300001", "TEQ", InstrumentType.GEM));
+
+            List<StockInfo> stocks = ClientDataProvider.GetStockInfo();
+
+            Assert.Equal(3, stocks.Count);
+            Assert.True(StockInfo.Equal(StockInfo.Parse("SHSE-000300"), stocks[1]));
+            Assert.Equal(InstrumentType.CNIndex, stocks[1].InstrumentType);
+            Assert.True(StockInfo.Equal(StockInfo.Parse("SZSE-300001"), stocks[2]));
+            Assert.Equal(InstrumentType.GEM, stocks[2].InstrumentType);
+
+            File.Delete(szse);
+            Assert.Equal(2, ClientDataProvider.GetStockInfo().Count);
+        }
+
+        [Fact]
+        public void GetStockBounsReadsTheMarketsFile()
+        {
+            WriteDby("stockdata/shse/StockBonus.db", 20261211, new DBY.Entity.StockBonus(), new DBY.Entity.StockBonus());
+            WriteDby("stockdata/szse/StockBonus.db", 20261211, new DBY.Entity.StockBonus());
+
+            Assert.Equal(2, ClientDataProvider.GetStockBouns(MarketType.STK_MKT_SHANGHAI).Count);
+            Assert.Single(ClientDataProvider.GetStockBouns(MarketType.STK_MKT_SHENZHEN));
+        }
+
+        [Fact]
+        public void NeedUpdateDataUntilTodayIsLogged()
+        {
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data/Updatelog"));
+            Assert.True(ClientDataProvider.NeedUpdateData());
+
+            ClientDataProvider.SetLastUpdate();
+            Assert.False(ClientDataProvider.NeedUpdateData());
+
+            DateTime old = DateTime.Now.AddDays(-21);
+            ClientDataProvider.SetLastUpdate((old.Year * 10000L + old.Month * 100 + old.Day) * 10000);
+            Assert.True(ClientDataProvider.NeedUpdateData());
         }
 
         [Fact]
