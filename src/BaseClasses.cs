@@ -349,7 +349,7 @@ namespace BRITEZA.IndexCenterCore.Common
         {
             if (System.IO.File.Exists(fileName))
             {
-                using (System.IO.FileStream fs = System.IO.File.Open(fileName, System.IO.FileMode.Open))
+                using (System.IO.FileStream fs = System.IO.File.Open(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                 {
                     byte[] data = new byte[4];
                     fs.Read(data, 0, data.Length);
@@ -519,7 +519,7 @@ namespace BRITEZA.IndexCenterCore.Common
                 TimeSpan ts = last - dt;
                 return ts.Days > 1 || ts.Days == 1 && DateTime.Now.Hour > 17;
             }
-            catch (System.IO.IOException)
+            catch (Exception)
             {
                 return true;
             }

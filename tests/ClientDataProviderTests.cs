@@ -56,6 +56,12 @@ namespace BRITEZA.IndexCenterCore.Common.Tests
             Assert.Equal("50ETF", records[1].Symbol);
             Assert.Equal(InstrumentType.CNFund, records[1].InstrumentType);
 
+            // Another reader holding the file open lets it be read, as the loader only reads.
+            using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Equal(2, ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(file, out timeStamp).Length);
+            }
+
             File.Delete(file);
             Assert.Null(ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(file, out timeStamp));
             Assert.Equal(0, timeStamp);
