@@ -385,12 +385,12 @@ namespace BRITEZA.IndexCenterCore.Common
             List<StockInfo> stocks = new List<StockInfo>();
 
             fileName = "stockdata\\shse\\stockinfo.db";
-            DBY.Entity.StockInfo[] stopStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
+            DBY.Entity.StockInfo[] shseStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
             fileName = "stockdata\\szse\\stockinfo.db";
-            DBY.Entity.StockInfo[] sfopStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
+            DBY.Entity.StockInfo[] szseStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
 
-            if (stopStocks != null)
-                foreach (var item in stopStocks)
+            if (shseStocks != null)
+                foreach (var item in shseStocks)
                 {
                     StockInfo si = new StockInfo();
                     si.MarketType = MarketType.STK_MKT_SHANGHAI;
@@ -399,8 +399,8 @@ namespace BRITEZA.IndexCenterCore.Common
                     stocks.Add(si);
                 }
 
-            if (sfopStocks != null)
-                foreach (var item in sfopStocks)
+            if (szseStocks != null)
+                foreach (var item in szseStocks)
                 {
                     StockInfo si = new StockInfo();
                     si.MarketType = MarketType.STK_MKT_SHENZHEN;
@@ -416,29 +416,29 @@ namespace BRITEZA.IndexCenterCore.Common
             string fileName = "";
             int ts = 0;
 
-            List<DBY.Entity.StockBonus> stocks = new List<DBY.Entity.StockBonus>();
+            List<DBY.Entity.StockBonus> bonuses = new List<DBY.Entity.StockBonus>();
             if (type == MarketType.STK_MKT_SHANGHAI)
             {
                 fileName = "stockdata\\shse\\StockBonus.db";
-                DBY.Entity.StockBonus[] stopStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockBonus>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
-                if (stopStocks != null)
-                    foreach (var item in stopStocks)
+                DBY.Entity.StockBonus[] shseBonuses = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockBonus>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
+                if (shseBonuses != null)
+                    foreach (var item in shseBonuses)
                     {
-                        stocks.Add(item);
+                        bonuses.Add(item);
                     }
             }
             else
                 if (type == MarketType.STK_MKT_SHENZHEN)
                 {
                     fileName = "stockdata\\szse\\StockBonus.db";
-                    DBY.Entity.StockBonus[] sfopStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockBonus>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
-                    if (sfopStocks != null)
-                        foreach (var item in sfopStocks)
+                    DBY.Entity.StockBonus[] szseBonuses = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockBonus>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
+                    if (szseBonuses != null)
+                        foreach (var item in szseBonuses)
                         {
-                            stocks.Add(item);
+                            bonuses.Add(item);
                         }
                 }
-            return stocks;
+            return bonuses;
         }
 
 
@@ -456,9 +456,9 @@ namespace BRITEZA.IndexCenterCore.Common
             {
                 case MarketType.STK_MKT_SHANGHAI :
                     fileName = "stockdata\\shse\\stockinfo.db";
-                    DBY.Entity.StockInfo[] stopStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
-                    if (stopStocks != null)
-                        foreach (var item in stopStocks)
+                    DBY.Entity.StockInfo[] shseStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
+                    if (shseStocks != null)
+                        foreach (var item in shseStocks)
                         {
                             if (item.StockId == stk.StockCode)
                             {
@@ -468,9 +468,9 @@ namespace BRITEZA.IndexCenterCore.Common
                     break;
                 case MarketType.STK_MKT_SHENZHEN :
                     fileName = "stockdata\\szse\\stockinfo.db";
-                    DBY.Entity.StockInfo[] sfopStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
-                    if (sfopStocks != null)
-                        foreach (var item in sfopStocks)
+                    DBY.Entity.StockInfo[] szseStocks = ClientDataProvider.LoadDataFromDby<DBY.Entity.StockInfo>(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), out ts);
+                    if (szseStocks != null)
+                        foreach (var item in szseStocks)
                         {
                             if (item.StockId == stk.StockCode)
                             {
