@@ -359,7 +359,7 @@ namespace BRITEZA.IndexCenterCore.Common
                     T[] arr = new T[BitConverter.ToInt32(data, 0)];
                     for (int i = 0; i < arr.Length; i++)
                     {
-                        fs.Read(data, 0, 4);
+                        fs.Read(data, 0, data.Length);
                         byte[] b2 = new byte[BitConverter.ToInt32(data, 0)];
                         fs.Read(b2, 0, b2.Length);
                         arr[i] = DBY.Entity.BinaryUtility.Deserialize<T>(b2);
@@ -514,8 +514,7 @@ namespace BRITEZA.IndexCenterCore.Common
             {
                 recInfo = new System.IO.StreamReader(file);
                 lastData = recInfo.ReadLine();
-                DateTime dt = DateTime.MinValue;
-                dt = DateTime.Parse(lastData.Substring(0, 4) + "-" + lastData.Substring(4, 2) + "-" + lastData.Substring(6));
+                DateTime dt = DateTime.Parse(lastData.Substring(0, 4) + "-" + lastData.Substring(4, 2) + "-" + lastData.Substring(6));
                 TimeSpan ts = last - dt;
                 return ts.Days > 1 || ts.Days == 1 && DateTime.Now.Hour > 17;
             }
