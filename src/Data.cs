@@ -1,8 +1,5 @@
 using System;
-using System.Drawing;
 using System.Runtime.InteropServices;
-using BRITEZA.IndexCenterCore.Common;
-using BRITEZA.DBY.Entity;
 
 namespace BRITEZA.IndexCenterCore.Common {
     #region Enums

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BRITEZA.IndexCenterCore.Common;
-using BRITEZA.DBY.Entity;
 
 using System.Drawing;
 
